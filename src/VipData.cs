@@ -1,0 +1,6 @@
+using LitJson;
+
+public class VipData : BaseData
+{
+    public JsonData[] cards { get; set; }
+}
