@@ -1,0 +1,7 @@
+using System.Collections;
+
+public class HeroData : BaseData
+{
+	//上阵英雄 HeroInfo
+	public Hashtable fightList;
+}

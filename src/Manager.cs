@@ -1,0 +1,5 @@
+public class Manager
+{
+	//语言
+	public static LanguageManager Language = new LanguageManager();
+}

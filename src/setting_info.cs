@@ -1,0 +1,4 @@
+public class setting_info
+{
+	public string value { get; set; }
+}
