@@ -54,21 +54,6 @@ namespace LitJson
 			return Convert.ToInt32(data.inst_value);
 		}
 
-		public static explicit operator long(JsonData data)
-		{
-			return Convert.ToInt64(data.inst_value);
-		}
-
-		public static explicit operator double(JsonData data)
-		{
-			return Convert.ToDouble(data.inst_value);
-		}
-
-		public static explicit operator bool(JsonData data)
-		{
-			return (bool)data.inst_value;
-		}
-
 		public static explicit operator string(JsonData data)
 		{
 			return (string)data.inst_value;
