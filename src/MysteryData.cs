@@ -72,12 +72,12 @@ public class MysteryData : BaseData
                         if (arr.Length > 2)
                         {
                             eventInfo.trigger = Convert.ToInt32(arr[2]);
-                            eventInfo.level = arr[3];
+                            eventInfo.level = arr.Length > 3 ? arr[3] : eventInfo.level;
                         }
 
                         break;
                     case ("2"):
-                        eventInfo = (dungeon_event)BaseData.Cache.DungeonEventList[Convert.ToInt32(paramStr)];
+                        eventInfo = ((dungeon_event)BaseData.Cache.DungeonEventList[Convert.ToInt32(paramStr)]).clone();
                         eventInfo.id = 2;
                         break;
                     default:

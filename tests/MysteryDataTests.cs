@@ -13,7 +13,7 @@ public class MysteryDataTests
 		cache.DungeonList[4] = floor;
 		dungeon_event monster = new dungeon_event() { id = 7, item = "3:101:1", trigger = 1, level = "1" };
 		cache.DungeonEventList[7] = monster;
-		MysteryData mystery = JsonMapper.ToObject<MysteryData>("""{"id": 4, "list": ["1:gold", "3:7:2:5", "3:7", "2:7", "9:x", "", null], "block": [3, 6]}""");
+		MysteryData mystery = JsonMapper.ToObject<MysteryData>("""{"id": 4, "list": ["1:gold", "3:7:2:5", "3:7", "2:7", "3:7:4", "9:x", "", null], "block": [3, 6]}""");
 
 		mystery.init();
 		Assert.Same(floor, mystery.now);
@@ -27,11 +27,16 @@ public class MysteryDataTests
 		Assert.Equal(2, copy.trigger);
 		Assert.Equal("5", copy.level);
 		Assert.Equal(1, ((dungeon_event)mystery.eventList[2]).trigger);
-		Assert.Same(monster, mystery.eventList[3]);
-		Assert.Equal(2, monster.id);
-		Assert.Equal("x", ((dungeon_event)mystery.eventList[4]).item);
-		Assert.Equal(0, ((dungeon_event)mystery.eventList[5]).id);
+		dungeon_event chest = (dungeon_event)mystery.eventList[3];
+		Assert.Equal(2, chest.id);
+		Assert.Equal("3:101:1", chest.item);
+		Assert.Equal(7, monster.id);
+		dungeon_event noLevel = (dungeon_event)mystery.eventList[4];
+		Assert.Equal(4, noLevel.trigger);
+		Assert.Equal("1", noLevel.level);
+		Assert.Equal("x", ((dungeon_event)mystery.eventList[5]).item);
 		Assert.Equal(0, ((dungeon_event)mystery.eventList[6]).id);
+		Assert.Equal(0, ((dungeon_event)mystery.eventList[7]).id);
 
 		Assert.True(mystery.checkBlock(3));
 		Assert.False(mystery.checkBlock(4));
