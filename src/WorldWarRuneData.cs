@@ -160,8 +160,8 @@ public class WorldWarRuneData : BaseData
 		{
 			for (int i = 0; i < this.workShopMsg.list.Count; i++)
 			{
-				WorkShopInfo _worldInfo = json2info<WorkShopInfo>(this.workShopMsg.list[i]);
-				this.workShopList.Add(_worldInfo);
+				WorkShopInfo _workShopInfo = json2info<WorkShopInfo>(this.workShopMsg.list[i]);
+				this.workShopList.Add(_workShopInfo);
 			}
 		}
 	}
@@ -186,8 +186,8 @@ public class WorldWarRuneData : BaseData
 		this.heroRuneMsg = json2info<HeroRuneMsg>(msg);
 		if (this.heroRuneMsg.list != null)
 		{
-			IDictionary item0 = this.heroRuneMsg.list;
-			IDictionaryEnumerator ide = item0.GetEnumerator();
+			IDictionary dic = this.heroRuneMsg.list;
+			IDictionaryEnumerator ide = dic.GetEnumerator();
 			while(ide.MoveNext())
 			{
 				int key = Convert.ToInt32(ide.Key.ToString());
@@ -219,8 +219,8 @@ public class WorldWarRuneData : BaseData
 	public Hashtable GetRuneProHash(JsonData msg)
 	{
 		Hashtable hash = new Hashtable();
-		IDictionary item0 = msg;
-		IDictionaryEnumerator ide = item0.GetEnumerator();
+		IDictionary dic = msg;
+		IDictionaryEnumerator ide = dic.GetEnumerator();
 		while(ide.MoveNext())
 		{
 			int key = Convert.ToInt32(ide.Key.ToString());
@@ -265,7 +265,7 @@ public class WorldWarRuneData : BaseData
 
 	public void UpdateRuneList(int id, JsonData msg)
 	{
-		RuneInfo item0 = json2info<RuneInfo>(msg);
+		RuneInfo newInfo = json2info<RuneInfo>(msg);
 		bool isAdd = false;
 		for (int i = 0; i < this.runeList.Count; i++)
 		{
@@ -275,7 +275,7 @@ public class WorldWarRuneData : BaseData
 				if (info.id == id)
 				{
 					isAdd = true;
-					this.runeList[i] = item0;
+					this.runeList[i] = newInfo;
 					break;
 				}
 			}
@@ -283,7 +283,7 @@ public class WorldWarRuneData : BaseData
 		//如果原来没有则添加
 		if(isAdd == false)
 		{
-			this.runeList.Add(item0);
+			this.runeList.Add(newInfo);
 		}
 		CheckRuneTipList();
 	}
@@ -302,10 +302,10 @@ public class WorldWarRuneData : BaseData
 			{
 				if(Convert.ToInt32(i_enum.Key.ToString()) == runeInfo.heroid)
 				{
-					IDictionary values0 = (JsonData)i_enum.Value;
-					if (values0.Contains(runeInfo.pos.ToString()))
+					IDictionary slots = (JsonData)i_enum.Value;
+					if (slots.Contains(runeInfo.pos.ToString()))
 					{
-						values0.Remove(runeInfo.pos.ToString());
+						slots.Remove(runeInfo.pos.ToString());
 					}
 				}
 			}
@@ -321,23 +321,23 @@ public class WorldWarRuneData : BaseData
 				if (Convert.ToInt32(i_enum.Key.ToString()) == runeInfo.oldheroid)
 				{
 					isUpdateOld = true;
-					IDictionary values0 = (JsonData)i_enum.Value;
-					if (values0.Contains(runeInfo.pos.ToString()))
+					IDictionary slots = (JsonData)i_enum.Value;
+					if (slots.Contains(runeInfo.pos.ToString()))
 					{
 						if (runeInfo.oldid != 0)
 						{
-							values0[runeInfo.oldpos.ToString()] = runeInfo.oldid;
+							slots[runeInfo.oldpos.ToString()] = runeInfo.oldid;
 						}
 						else
 						{
-							values0.Remove(runeInfo.oldpos.ToString());
+							slots.Remove(runeInfo.oldpos.ToString());
 						}
 					}
 					else
 					{
 						if (runeInfo.oldid != 0)
 						{
-							values0.Add(runeInfo.oldpos.ToString(), runeInfo.oldid);
+							slots.Add(runeInfo.oldpos.ToString(), runeInfo.oldid);
 						}
 					}
 				}
@@ -360,14 +360,14 @@ public class WorldWarRuneData : BaseData
 					if (Convert.ToInt32(i_enum.Key.ToString()) == runeInfo.heroid)
 					{
 						isUpdateNew = true;
-						IDictionary values0 = (JsonData)i_enum.Value;
-						if (values0.Contains(runeInfo.pos.ToString()))
+						IDictionary slots = (JsonData)i_enum.Value;
+						if (slots.Contains(runeInfo.pos.ToString()))
 						{
-							values0[runeInfo.pos.ToString()] = runeInfo.id;
+							slots[runeInfo.pos.ToString()] = runeInfo.id;
 						}
 						else
 						{
-							values0.Add(runeInfo.pos.ToString(), runeInfo.id);
+							slots.Add(runeInfo.pos.ToString(), runeInfo.id);
 						}
 					}
 					if (isUpdateNew == true && isUpdateOld == true)
@@ -431,11 +431,11 @@ public class WorldWarRuneData : BaseData
 		{
 			return;
 		}
-		foreach(DictionaryEntry entery in BaseData.Data.hero.fightList)
+		foreach(DictionaryEntry entry in BaseData.Data.hero.fightList)
 		{
-			HeroInfo item0 = (HeroInfo)entery.Value;
+			HeroInfo hero = (HeroInfo)entry.Value;
 			//英雄未装备过符文
-			if (this.heroRuneHash.Contains(item0.pid) == false)
+			if (this.heroRuneHash.Contains(hero.pid) == false)
 			{
 				ArrayList array = new ArrayList();
 				for (int i = 1; i < 5; i++)
@@ -447,12 +447,12 @@ public class WorldWarRuneData : BaseData
 				}
 				if (array.Count > 0)
 				{
-					this.runeTipList.Add(item0.pid, array);
+					this.runeTipList.Add(hero.pid, array);
 				}
 			}
 			else
 			{
-				JsonData heroArray = (JsonData)BaseData.Data.worldwarrune.heroRuneHash[item0.pid];
+				JsonData heroArray = (JsonData)BaseData.Data.worldwarrune.heroRuneHash[hero.pid];
 				ArrayList array = new ArrayList();
 				for (int i = 1; i < 5; i++)
 				{
@@ -467,7 +467,7 @@ public class WorldWarRuneData : BaseData
 				}
 				if (array.Count > 0)
 				{
-					this.runeTipList.Add(item0.pid, array);
+					this.runeTipList.Add(hero.pid, array);
 				}
 			}
 		}
@@ -478,8 +478,8 @@ public class WorldWarRuneData : BaseData
 		bool result = false;
 		for(int i = 0; i < this.runeList.Count; i ++)
 		{
-			RuneInfo _info = (RuneInfo)this.runeList[i];
-			if(_info._info.shape == slot && _info.heroid == 0)
+			RuneInfo _runeInfo = (RuneInfo)this.runeList[i];
+			if(_runeInfo._info.shape == slot && _runeInfo.heroid == 0)
 			{
 				result = true;
 				break;
@@ -493,8 +493,8 @@ public class WorldWarRuneData : BaseData
 		bool result = false;
 		for (int i = 0; i < this.runeList.Count; i++)
 		{
-			RuneInfo _info = (RuneInfo)this.runeList[i];
-			if (_info._info.shape == info.shape && _info._info.cpi > info._info.cpi)
+			RuneInfo _runeInfo = (RuneInfo)this.runeList[i];
+			if (_runeInfo._info.shape == info.shape && _runeInfo._info.cpi > info._info.cpi)
 			{
 				result = true;
 				break;
