@@ -55,8 +55,7 @@ public class ResInfo
 
     public ResInfo clone()
     {
-        ResInfo info = new ResInfo() { type = type, key = key, num = num, rate = rate };
-        return info;
+        return new ResInfo() { type = type, key = key, num = num, rate = rate };
     }
 
 
@@ -96,8 +95,7 @@ public class ResInfo
         {
             return null;
         }
-        ItemInfo item = info.type == TYPE_ITEM ? ItemInfo.createItemInfoByBaseId(info.key, info.num) : null;
-        return item;
+        return info.type == TYPE_ITEM ? ItemInfo.createItemInfoByBaseId(info.key, info.num) : null;
     }
 
 

@@ -378,10 +378,9 @@ public class WorldWarRuneData : BaseData
 			}
 			if(this.heroRuneHash.Contains(runeInfo.heroid) == false)
 			{
-				int key = Convert.ToInt32(runeInfo.heroid.ToString());
 				JsonData slot = new JsonData();
 				slot[runeInfo.pos.ToString()] = runeInfo.id;
-				this.heroRuneHash.Add(key, slot);
+				this.heroRuneHash.Add(runeInfo.heroid, slot);
 			}
 		}
 	}
