@@ -219,15 +219,13 @@ public class RoleData : BaseData
     //是否是新英雄，
     public bool checkNewHero(hero_info hinfo)
     {
-        bool checkIfNew = !(hinfo.server_day == 0 || hinfo.server_day + 1 <= this.server_day || hinfo.server_day > this.server_day);
-        return checkIfNew;
+        return !(hinfo.server_day == 0 || hinfo.server_day + 1 <= this.server_day || hinfo.server_day > this.server_day);
     }
     public bool checkExchangeHero(hero_info hinfo)//calculate if hero can be exchanged
     {
-        setting_info SummonAgainTime = (setting_info)Cache.SettingInfo["summon_again_time"];
-        int atuid = this.server_day % Convert.ToInt32(SummonAgainTime.value);
-        bool res = (hinfo.exchange_start != 0 && hinfo.exchange_start + hinfo.exchange_day > (atuid == 0 ? Convert.ToInt32(SummonAgainTime.value) : atuid) && hinfo.exchange_start <= (atuid == 0 ? Convert.ToInt32(SummonAgainTime.value) : atuid));
-        return res;
+        setting_info summonAgainTime = (setting_info)Cache.SettingInfo["summon_again_time"];
+        int cycleDay = this.server_day % Convert.ToInt32(summonAgainTime.value);
+        return (hinfo.exchange_start != 0 && hinfo.exchange_start + hinfo.exchange_day > (cycleDay == 0 ? Convert.ToInt32(summonAgainTime.value) : cycleDay) && hinfo.exchange_start <= (cycleDay == 0 ? Convert.ToInt32(summonAgainTime.value) : cycleDay));
     }
     #endregion
 
