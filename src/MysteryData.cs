@@ -57,10 +57,10 @@ public class MysteryData : BaseData
                 string paramStr = arr[1];
                 switch (eventid)
                 {
-                    case ("1"):
+                    case "1":
                         eventInfo = new dungeon_event() { id = 1, item = paramStr };
                         break;
-                    case ("3"):
+                    case "3":
                         eventInfo = new dungeon_event();
                         dungeon_event info = (dungeon_event)BaseData.Cache.DungeonEventList[Convert.ToInt32(paramStr)];
                         System.Reflection.PropertyInfo[] properties = info.GetType().GetProperties();
@@ -76,7 +76,7 @@ public class MysteryData : BaseData
                         }
 
                         break;
-                    case ("2"):
+                    case "2":
                         eventInfo = ((dungeon_event)BaseData.Cache.DungeonEventList[Convert.ToInt32(paramStr)]).clone();
                         eventInfo.id = 2;
                         break;
