@@ -124,4 +124,4 @@ public class GlobalTools
 	public static int screenWidth = 640;
 	public static int screenHeight = 1136;
     #endregion
-};
+}
