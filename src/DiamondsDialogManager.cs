@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// 钻石使用Dialoag
+/// 钻石使用Dialog
 /// </summary>
 public class DiamondsDialogManager : UnitySingleton<DiamondsDialogManager>
 {
@@ -38,7 +38,6 @@ public class DiamondsDialogManager : UnitySingleton<DiamondsDialogManager>
 		}
 	}
 	/// <summary>
-	/// 新增接口
 	/// callBack   okbtn true   cancelButton false
 	/// check 检测如果true, 进入callback 显示不弹出框
 	/// </summary>
