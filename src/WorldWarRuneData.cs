@@ -451,11 +451,11 @@ public class WorldWarRuneData : BaseData
 			}
 			else
 			{
-				JsonData heroArray = (JsonData)BaseData.Data.worldwarrune.heroRuneHash[hero.pid];
+				JsonData heroSlots = (JsonData)BaseData.Data.worldwarrune.heroRuneHash[hero.pid];
 				ArrayList array = new ArrayList();
 				for (int i = 1; i < 5; i++)
 				{
-					if (((IDictionary)heroArray).Contains(i.ToString()) == false)
+					if (((IDictionary)heroSlots).Contains(i.ToString()) == false)
 					{
 						//未装备，检测是否有相应的符文可以装备
 						if (GetCanEquip(i))
